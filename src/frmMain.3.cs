@@ -33,6 +33,11 @@ namespace TmsConvertInterface
             public string sEquipmentID;
             public int iEquipmentNumber;
             public int iStatus;
+            public int iPiscStatus;
+            public int iDcpStatus;
+            public int iD_LedStatus;
+            public int iRecordingUnitStatus;
+            public int iConnectionInterfaceStatus;
         }
         public PassengerCarriageEquipmentStatus[] structPassengerCarriageEquipmentStatus = new PassengerCarriageEquipmentStatus[8];
         public struct PassengerCarriageEquipmentStatus
@@ -66,10 +71,15 @@ namespace TmsConvertInterface
         string sReceiveDataLog = string.Empty;
         string sSendDataLog = string.Empty;
 
+        bool iShowReceiveDataCheck = true; //是否显示接收数据
+
         
         #endregion
 
         #region 重要对象定义区域
+
+        IO_ClassComm comm;                  //串口通信对象
+        ReceiveData_Buffer rdbCommReceive;  //串口数据接收缓冲区
 
         public TextBox objReceiveData = new TextBox();
         public TextBox objSendData = new TextBox();
@@ -217,26 +227,24 @@ namespace TmsConvertInterface
                 // that is not an integer, throws here and stops the form from loading.
                 sEmergencyBroadcastTemp = iniTmsParam.ReadString("EmergencyBroadcast", (i + 1).ToString(), "").Split(':');
                 cmbEmergencyBroadcastList.Items.Add(sEmergencyBroadcastTemp[0]);
-                structEmergencyBroadcast[i].sEmergencyBroadcastName = sEmergencyBroadcastTemp[0];
-                structEmergencyBroadcast[i].iEmergencyBroadcastID = Convert.ToInt32(sEmergencyBroadcastTemp[1]);
+                structEmergencyBroadcast[i]._emergencyDescription = sEmergencyBroadcastTemp[0];
+                structEmergencyBroadcast[i]._emergencyCode = Convert.ToInt32(sEmergencyBroadcastTemp[1]);
             }
             //获取参数中配置列车编组-计算车厢数
             iCarriageCount = iniTmsParam.ReadInt("CarriageCount", "value", 0);
             
             //非隔离端门解锁复选框应用取代
             grpDoorUnlock = new GroupBox[iCarriageCount];
-            // The group order here, 01, 10, 02 and so on, differs from the check-list order below.
-            // Index i here does not always mean the same carriage as clbDoorUnlock[i].
             grpDoorUnlock[0] = grpCarriage01;
-            grpDoorUnlock[1] = grpCarriage10;
-            grpDoorUnlock[2] = grpCarriage02;
-            grpDoorUnlock[3] = grpCarriage03;
-            grpDoorUnlock[4] = grpCarriage04;
-            grpDoorUnlock[5] = grpCarriage05;
-            grpDoorUnlock[6] = grpCarriage06;
-            grpDoorUnlock[7] = grpCarriage07;
-            grpDoorUnlock[8] = grpCarriage08;
-            grpDoorUnlock[9] = grpCarriage09;
+            grpDoorUnlock[1] = grpCarriage02;
+            grpDoorUnlock[2] = grpCarriage03;
+            grpDoorUnlock[3] = grpCarriage04;
+            grpDoorUnlock[4] = grpCarriage05;
+            grpDoorUnlock[5] = grpCarriage06;
+            grpDoorUnlock[6] = grpCarriage07;
+            grpDoorUnlock[7] = grpCarriage08;
+            grpDoorUnlock[8] = grpCarriage09;
+            grpDoorUnlock[9] = grpCarriage10;
             for (int i = 0; i < iCarriageCount; i++)
             {
                 grpDoorUnlock[i].Enabled = true;
@@ -302,8 +310,7 @@ namespace TmsConvertInterface
                 btnStopManualBroadcase.Enabled = true;
                 btnOpenDoorTrigger.Enabled = true;
                 ckbManualMode.Checked = true;
-                // The progress bar is hidden in manual mode but never shown again in the automatic
-                // branch.
+                // The progress bar is hidden in manual mode and shown again in the automatic branch.
                 pbrRunningArea.Visible = false;
             }
             else if (iRunningMode == 2)
@@ -320,7 +327,23 @@ namespace TmsConvertInterface
                 btnStopManualBroadcase.Enabled = false;
                 btnOpenDoorTrigger.Enabled = false;
                 ckbManualMode.Checked = false;
+                pbrRunningArea.Visible = true;
             }
+        }
+        /// <summary>
+        /// 应用运行模式设定
+        /// </summary>
+        private void btnSetRunningMode_Click(object sender, EventArgs e)
+        {
+            if (rdoManualMode.Checked)
+            {
+                iniTmsParam.WriteInt("RunningMode", "mode", (int)RunningMode.ManualMode);
+            }
+            else if (rdoAutoMode.Checked)
+            {
+                iniTmsParam.WriteInt("RunningMode", "mode", (int)RunningMode.AutoRunningMode);
+            }
+            InitailizeRunningMode();
         }
         /// <summary>
         /// 获得可用端口号 
@@ -355,7 +378,57 @@ namespace TmsConvertInterface
             comm = new ClassComm.ClassComm();
             string sBaudRate = iniTmsParam.ReadString("COM", "baudrate", "9600");
             string sBit = iniTmsParam.ReadString("COM", "bit", "8");
-            comm.Initialize(sComport, sBaudRate, sBit);
+            if (comm.Initialize(sComport, sBaudRate, sBit) == 0)
+            {
+                rdbCommReceive = new ReceiveData_Buffer(comm);
+                rdbCommReceive.BufferReceiveEVENT += new ReceiveData_Buffer.BufferReceiveDELE(DealCommReceiveData);
+                iCOMMStatus = 1;
+                labComStatus.Text = sComport + " 已打开";
+                labComStatus.Enabled = true;
+            }
+            else
+            {
+                comm = null;
+                labComStatus.Text = sComport + " 打开失败";
+                labComStatus.Enabled = false;
+            }
+        }
+        /// <summary>
+        /// 关闭串口
+        /// </summary>
+        private void COMMPortClose()
+        {
+            iCOMMStatus = 0;
+            if (comm != null)
+            {
+                comm.CloseComm();
+                rdbCommReceive.Dispose();
+                comm = null;
+                labComStatus.Text = "端口状态";
+                labComStatus.Enabled = false;
+            }
+        }
+        /// <summary>
+        /// 选择串口
+        /// </summary>
+        private void cmbCOMPortList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            COMMPortClose();
+            if (cmbCOMPortList.SelectedIndex >= 0)
+            {
+                sComport = cmbCOMPortList.SelectedItem.ToString();
+                COMMPortInitailize();
+            }
+        }
+        /// <summary>
+        /// 串口接收到完整数据帧(在串口接收线程中调用)
+        /// </summary>
+        private void DealCommReceiveData(byte[] receiveData)
+        {
+            if (iShowReceiveDataCheck)
+            {
+                ShowReceiveDataLog(DateTime.Now.ToString("HH:mm:ss") + " [" + sComport + "]" + dataConvert.byteToHexStr(receiveData));
+            }
         }
         /// <summary>
         /// 获得通道列表
@@ -432,6 +505,36 @@ namespace TmsConvertInterface
             udpReceiveData = new UDPReceiveData();
             udpReceiveData.EventEquipmentStatus += new UDPReceiveData.EquipmentStatus(this.DealEquipmentStatus);
             ipepTargetAddress = new IPEndPoint(ipaTargetEquipmentIP, structNetworkAddress.iTargetPort);
+        }
+        /// <summary>
+        /// 应用目标地址设定
+        /// </summary>
+        private void btnSetTargetNetworkInfor_Click(object sender, EventArgs e)
+        {
+            string sTargetIP = mtbTargetIpAddress.Text.Replace(" ", "");
+            IPAddress ipaTargetIPTemp;
+            targetIpLegal = IPAddress.TryParse(sTargetIP, out ipaTargetIPTemp);
+            if (!targetIpLegal)
+            {
+                MessageBox.Show("目标IP地址格式不正确。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            structNetworkAddress.sTargetEquipmentIP = sTargetIP;
+            structNetworkAddress.iTargetPort = Convert.ToInt32(mtbTargetPort.Text.Trim());
+            iniTmsParam.WriteString("NetworkAddress", "TargetEquipmentIP", structNetworkAddress.sTargetEquipmentIP);
+            iniTmsParam.WriteInt("NetworkAddress", "TargetPort", structNetworkAddress.iTargetPort);
+            ipaTargetEquipmentIP = ipaTargetIPTemp;
+            ipepTargetAddress = new IPEndPoint(ipaTargetEquipmentIP, structNetworkAddress.iTargetPort);
+        }
+        /// <summary>
+        /// 目标IP地址输入框回车即应用设定
+        /// </summary>
+        private void mtbTargetIpAddress_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                btnSetTargetNetworkInfor_Click(sender, e);
+            }
         }
         /// <summary>
         /// 发送数据计时器过程
@@ -606,8 +709,8 @@ namespace TmsConvertInterface
             {
                 comm.SendData(bData_Temp);
             }
-            // The newest frame is put at the top of the send log. The text box keeps every frame
-            // sent, so it grows for as long as the timer runs.
+            // The newest frame is put at the top of the send log. txtSendData_TextChanged cuts the
+            // oldest lines once the box passes its MaxLength.
             sSendDataLog = DateTime.Now.ToString("HH:mm:ss") + " [" + ipepTargetAddress.Address.ToString() + " / " + ipepTargetAddress.Port.ToString() + "]" + dataConvert.byteToHexStr(bData_Temp);
             txtSendData.Text = sSendDataLog + "\r\n" + txtSendData.Text;
             txtSendIpAddress.Text = ipepTargetAddress.Address.ToString();
@@ -650,8 +753,8 @@ namespace TmsConvertInterface
             }
             iTrainRunningStatus = 0;
             tmrSendData.Enabled = false;
-            // btnStop is left enabled here while btnRun is re-enabled.
             btnRun.Enabled = true;
+            btnStop.Enabled = false;
         }
         /// <summary>
         /// QUIT button
@@ -659,6 +762,20 @@ namespace TmsConvertInterface
         private void btnQuit_Click(object sender, System.EventArgs e)
         {
             Application.Exit();
+        }
+        /// <summary>
+        /// 关闭窗口:停止计时器,释放网络和串口
+        /// </summary>
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            tmrSendData.Enabled = false;
+            tmrRunningControl.Enabled = false;
+            tmrStopRunning.Enabled = false;
+            tmrTriggerControl.Enabled = false;
+            tmrSystemTime.Enabled = false;
+            udpSendData.socket_close();
+            udpReceiveData.socket_close();
+            COMMPortClose();
         }
     }
 }

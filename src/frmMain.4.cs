@@ -449,6 +449,7 @@ namespace TmsConvertInterface
             {
                 iSendDataInterval = Convert.ToInt16(cmbSendInterval.Items[cmbSendInterval.SelectedIndex]);
                 iniTmsParam.WriteInt("SendInterval", "value", iSendDataInterval);
+                tmrSendData.Interval = iSendDataInterval;
             }
         }
 
@@ -738,6 +739,132 @@ namespace TmsConvertInterface
         }
 
         /// <summary>
+        /// 设置上行方向
+        /// </summary>
+        private void rdoUpStream_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdoUpStream.Checked)
+            {
+                iRunDirection = 1;
+                iniTmsParam.WriteInt("RunDirection", "value", iRunDirection);
+                labStationListRunningDirection.Text = LABEL_UP_DIRECTION + " ↓";
+            }
+        }
+
+        /// <summary>
+        /// 设置下行方向
+        /// </summary>
+        private void rdoDownStream_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdoDownStream.Checked)
+            {
+                iRunDirection = 2;
+                iniTmsParam.WriteInt("RunDirection", "value", iRunDirection);
+                labStationListRunningDirection.Text = LABEL_DOWN_DIRECTION + " ↑";
+            }
+        }
+
+        /// <summary>
+        /// 应用运行区间
+        /// </summary>
+        private void btnInitailizeSystem_Click(object sender, EventArgs e)
+        {
+            InitailizeConfiguration();
+        }
+
+        /// <summary>
+        /// 选择越站车站,最多8个
+        /// </summary>
+        private void clbStationList_SelectedValueChanged(object sender, EventArgs e)
+        {
+            if (clbStationList.CheckedItems.Count > iStationSkipSign.Length)
+            {
+                clbStationList.SetItemChecked(clbStationList.SelectedIndex, false);
+                MessageBox.Show("最多可选择8个车站。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// 应用越站
+        /// </summary>
+        private void btnSetSkipStation_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < iStationSkipSign.Length; i++)
+            {
+                if (i < clbStationList.CheckedIndices.Count)
+                {
+                    iStationSkipSign[i] = clbStationList.CheckedIndices[i] + 1;
+                }
+                else
+                {
+                    iStationSkipSign[i] = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 设置手动模式起始站
+        /// </summary>
+        private void nudStartStation_ValueChanged(object sender, EventArgs e)
+        {
+            iManualStartStationId = Convert.ToInt16(nudStartStation.Value);
+            labStartingStation.Text = LABEL_START_STATION + iniTmsParam.ReadString("StationList", iManualStartStationId.ToString(), string.Empty);
+        }
+
+        /// <summary>
+        /// 设置手动模式终点站
+        /// </summary>
+        private void nudTerminalStation_ValueChanged(object sender, EventArgs e)
+        {
+            iManualTerminalStationId = Convert.ToInt16(nudTerminalStation.Value);
+            labTerminalStation.Text = LABEL_TERMINAL_STATION + iniTmsParam.ReadString("StationList", iManualTerminalStationId.ToString(), string.Empty);
+        }
+
+        /// <summary>
+        /// 设置手动模式当前站
+        /// </summary>
+        private void nudCurrentStation_ValueChanged(object sender, EventArgs e)
+        {
+            iManualCurrentStationId = Convert.ToInt16(nudCurrentStation.Value);
+            labCurrentStationName.Text = iniTmsParam.ReadString("StationList", iManualCurrentStationId.ToString(), "无当前站车站名称");
+        }
+
+        /// <summary>
+        /// 设置手动模式下一站
+        /// </summary>
+        private void nudNextStation_ValueChanged(object sender, EventArgs e)
+        {
+            iManualNextStationId = Convert.ToInt16(nudNextStation.Value);
+            labNextStationName.Text = iniTmsParam.ReadString("StationList", iManualNextStationId.ToString(), "无下一站车站名称");
+        }
+
+        /// <summary>
+        /// 设置下一站开门侧
+        /// </summary>
+        private void cmbOpenDoorSide_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            iNextStationOpenDoorSide = dataConvert.OpenDoorSideID(cmbOpenDoorSide.Text);
+            labNextStationOpenDoorSide.Text = LoadOpenDoorSideWords(iNextStationOpenDoorSide);
+        }
+
+        /// <summary>
+        /// 触发开关门
+        /// </summary>
+        private void btnOpenDoorTrigger_Click(object sender, EventArgs e)
+        {
+            if (iOpenDoorTrigger == 0)
+            {
+                iOpenDoorTrigger = 1;
+                btnOpenDoorTrigger.Text = LABEL_CLOSE_DOOR;
+            }
+            else if (iOpenDoorTrigger == 1)
+            {
+                iOpenDoorTrigger = 0;
+                btnOpenDoorTrigger.Text = LABEL_OPEN_DOOR;
+            }
+        }
+
+        /// <summary>
         /// 设置30km标志
         /// </summary>
         private void ckb30kmTrigger_CheckedChanged(object sender, EventArgs e)
@@ -830,7 +957,7 @@ namespace TmsConvertInterface
                     sReceiveDataLog = DateTime.Now.ToString("HH:mm:ss") + " [" + networkInfor + "]" + dataConvert.byteToHexStr(receiveData);
                     if (iShowReceiveDataCheck)
                     {
-                        txtReceiveData.Text = sReceiveDataLog + "\r\n" + txtReceiveData.Text;
+                        ShowReceiveDataLog(sReceiveDataLog);
                     }
                 }
 
@@ -997,6 +1124,62 @@ namespace TmsConvertInterface
                             break;
                     }
                 }
+            }
+        }
+        #endregion
+        #region "数据监视"
+        /// <summary>
+        /// 在接收数据框顶部加入一行(可在接收线程中调用)
+        /// </summary>
+        private void ShowReceiveDataLog(string sDataLog)
+        {
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                txtReceiveData.Text = sDataLog + "\r\n" + txtReceiveData.Text;
+            }));
+        }
+
+        /// <summary>
+        /// 停止/开始显示接收数据
+        /// </summary>
+        private void btnStopShowReceiveData_Click(object sender, EventArgs e)
+        {
+            iShowReceiveDataCheck = !iShowReceiveDataCheck;
+            if (iShowReceiveDataCheck)
+            {
+                btnStopShowReceiveData.Text = "停止显示";
+            }
+            else
+            {
+                btnStopShowReceiveData.Text = "开始显示";
+            }
+        }
+
+        /// <summary>
+        /// 发送数据框超过最大长度时删除最旧的数据
+        /// </summary>
+        private void txtSendData_TextChanged(object sender, EventArgs e)
+        {
+            CutDataLog(txtSendData);
+        }
+
+        /// <summary>
+        /// 接收数据框超过最大长度时删除最旧的数据
+        /// </summary>
+        private void txtReceiveData_TextChanged(object sender, EventArgs e)
+        {
+            CutDataLog(txtReceiveData);
+        }
+
+        /// <summary>
+        /// 从数据框末尾删除最旧的整行,使其不超过MaxLength
+        /// </summary>
+        private void CutDataLog(TextBox txtDataLog)
+        {
+            if (txtDataLog.TextLength > txtDataLog.MaxLength)
+            {
+                string sDataLog = txtDataLog.Text.Substring(0, txtDataLog.MaxLength);
+                txtDataLog.Text = sDataLog.Substring(0, sDataLog.LastIndexOf("\r\n"));
             }
         }
         #endregion

@@ -134,13 +134,24 @@ namespace TmsConvertInterface
         };
 
         /// <summary>
-        /// Manual = 1 and Auto = 2. Any code that stores or sends the numeric value depends on this
-        /// order.
+        /// ManualMode = 1 and AutoRunningMode = 2. Any code that stores or sends the numeric value
+        /// depends on this order.
         /// </summary>
         public enum RunningMode : int
         {
-            Manual = 1,  //手动模式
-            Auto         //自动模式
+            ManualMode = 1,  //手动模式
+            AutoRunningMode  //自动模式
+        }
+
+        /// <summary>
+        /// 下一站开门侧编码(与DataConversion.OpenDoorSideDescribe一致)
+        /// </summary>
+        public enum OpenDoorSide : int
+        {
+            BothClose = 0,   //两侧关
+            RightSide = 1,   //开右侧
+            LeftSide = 2,    //开左侧
+            BothOpen = 3     //两侧开
         }
 
         #endregion
@@ -193,7 +204,7 @@ namespace TmsConvertInterface
         private Carriages enumCarriage = Carriages.TC1;
 
         //定义列车运行模式：手动模式，自动模式
-        private RunningMode enumRunningMode = RunningMode.Manual;
+        private RunningMode enumRunningMode = RunningMode.ManualMode;
 
         //目标设备IP地址
         private System.Net.IPAddress ipaTargetEquipmentIP;

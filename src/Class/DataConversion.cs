@@ -426,9 +426,7 @@ namespace TmsConvertInterface.Class
             string str = "";
             for (int i = 0; i < bytes.Length; i++)
             {
-                // {0:X} does not zero-pad, so 0x0A becomes "a" after ToLower, and byte boundaries
-                // are lost unless fenge is true.
-                str += string.Format("{0:X}", bytes[i]);
+                str += string.Format("{0:X2}", bytes[i]);
                 if (fenge && (i != bytes.Length - 1))
                 {
                     str += string.Format("{0}", ","); ;

@@ -12,5 +12,14 @@ namespace TmsConvertInterface.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("set.ini")]
+        public string TMS_INI_FILE_NAME {
+            get {
+                return ((string)(this["TMS_INI_FILE_NAME"]));
+            }
+        }
     }
 }
