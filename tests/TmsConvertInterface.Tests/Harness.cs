@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: AssemblyFixture(typeof(TmsConvertInterface.Tests.SerialPortRegistered))]
 
 namespace TmsConvertInterface.Tests
 {
