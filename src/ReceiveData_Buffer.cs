@@ -85,10 +85,13 @@ namespace TmsConvertInterface
                 return;
             }
 
+            // Bytes received before the first 0xFE, or after a dropped frame, are ignored.
+            if (iLength == 0)
+            {
+                return;
+            }
             DataArrayList.Add(str_input);
             iLength++;
-            // Bytes received before the first 0xFE keep accumulating, and they are discarded when
-            // the next 0xFE arrives.
             if (iLength == 67)
             {
                 if (str_input == 0xFF)   //判断是否接受到数据尾

@@ -119,9 +119,8 @@ namespace TmsConvertInterface
         {
             iniTmsParam = new TmsConvertInterface.Class.clsIniIO(Application.StartupPath + "\\set.ini");
             dataConvert = new TmsConvertInterface.Class.DataConversion();
-            // An interval of 0, the default when the key is missing, makes the Timer.Interval
-            // setter throw ArgumentOutOfRangeException.
-            iSendDataInterval = iniTmsParam.ReadInt("SendInterval", "value", 0);
+            // A missing key gives 100, the timer's own default interval.
+            iSendDataInterval = iniTmsParam.ReadInt("SendInterval", "value", 100);
             cmbSendInterval.Text = iSendDataInterval.ToString();
             tmrSendData.Interval = iSendDataInterval;
             labRunLine.Text = LABEL_LINE_ID + iLineID;
@@ -234,7 +233,7 @@ namespace TmsConvertInterface
             iCarriageCount = iniTmsParam.ReadInt("CarriageCount", "value", 0);
             
             //非隔离端门解锁复选框应用取代
-            grpDoorUnlock = new GroupBox[iCarriageCount];
+            grpDoorUnlock = new GroupBox[10];
             grpDoorUnlock[0] = grpCarriage01;
             grpDoorUnlock[1] = grpCarriage02;
             grpDoorUnlock[2] = grpCarriage03;
@@ -250,7 +249,7 @@ namespace TmsConvertInterface
                 grpDoorUnlock[i].Enabled = true;
             }
             //二维数组对调...(项目序号和列车车厢序号之间的对应关系)
-            clbDoorUnlock = new CheckedListBox[iCarriageCount];
+            clbDoorUnlock = new CheckedListBox[10];
             clbDoorUnlock[0] = clbCarriage01;
             clbDoorUnlock[1] = clbCarriage02;
             clbDoorUnlock[2] = clbCarriage03;
@@ -263,7 +262,7 @@ namespace TmsConvertInterface
             clbDoorUnlock[9] = clbCarriage10;
 
             //车厢烟感告警
-            grpSmokeAlarm = new GroupBox[iCarriageCount];
+            grpSmokeAlarm = new GroupBox[8];
             grpSmokeAlarm[0] = grpSmokeAlarm01;
             grpSmokeAlarm[1] = grpSmokeAlarm02;
             grpSmokeAlarm[2] = grpSmokeAlarm03;
@@ -362,6 +361,7 @@ namespace TmsConvertInterface
                     string sPortName = (string)PKey.GetValue(sPort);
                     cmbCOMPortList.Items.Add(sPortName);
                 }
+                PKey.Close();
             }
             else
             {
@@ -500,11 +500,14 @@ namespace TmsConvertInterface
                 sourceIpLegal = false;
             }
             // The UDP sender binds to the source port from the ini file. If the target IP failed
-            // to parse, ipaTargetEquipmentIP is null and the endpoint built below throws.
+            // to parse, the endpoint is left unset until a valid address is applied on the screen.
             udpSendData = new UDPSendData(structNetworkAddress.iSourcePort);
             udpReceiveData = new UDPReceiveData();
             udpReceiveData.EventEquipmentStatus += new UDPReceiveData.EquipmentStatus(this.DealEquipmentStatus);
-            ipepTargetAddress = new IPEndPoint(ipaTargetEquipmentIP, structNetworkAddress.iTargetPort);
+            if (targetIpLegal)
+            {
+                ipepTargetAddress = new IPEndPoint(ipaTargetEquipmentIP, structNetworkAddress.iTargetPort);
+            }
         }
         /// <summary>
         /// 应用目标地址设定
@@ -721,6 +724,11 @@ namespace TmsConvertInterface
         /// </summary>
         private void btnRun_Click(object sender, System.EventArgs e)
         {
+            if (!targetIpLegal)
+            {
+                MessageBox.Show("目标IP地址格式不正确。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             //速度档计算
             tmrRunningControl.Interval = Math.Abs(1000 / (tbrAdjustingSpeed.Value * 1000 / 3600));
             if (enumRunningMode == RunningMode.ManualMode)

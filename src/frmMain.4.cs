@@ -605,14 +605,13 @@ namespace TmsConvertInterface
         /// </summary>
         private void tmrTriggerControl_Tick(object sender, EventArgs e)
         {
-            // All trigger flags are cleared together, so each trigger is held high for one
-            // interval of this timer only. The timer then switches itself off, which makes it a
-            // one-shot.
+            // All pulse flags are cleared together, so each trigger is held high for one
+            // interval of this timer only. The emergency broadcast is a toggle and is left as it
+            // is. The timer then switches itself off, which makes it a one-shot.
             iForecastingTrigger = 0;
             iArrivalTrigger = 0;
             iSkipStationBroadcastTrigger = 0;
             iManualBroadcastStop = 0;
-            iEmergencyTrigger = 0;
             iTrainArrival = 0;
             // In automatic mode the manual buttons are left as they are.
             if (enumRunningMode == RunningMode.ManualMode)
@@ -687,9 +686,8 @@ namespace TmsConvertInterface
         /// </summary>
         private void btnSetTerminalStation_Click(object sender, EventArgs e)
         {
-            // Index 0 is refused outright, so the first station in the list can never be a
-            // terminal.
-            if (clbStationList.SelectedIndex >= 1)
+            // Downstream the first station in the list may be the terminal.
+            if (clbStationList.SelectedIndex >= 0)
             {
                 if (iRunDirection == 1)
                 {

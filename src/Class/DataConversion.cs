@@ -448,7 +448,7 @@ namespace TmsConvertInterface.Class
 
             // Removes the separators that ToHex and byteToHexStr can insert.
             hex = hex.Replace(",", "");
-            hex = hex.Replace("/n", "");
+            hex = hex.Replace("\n", "");
             hex = hex.Replace("//", "");
             hex = hex.Replace(" ", "");
 

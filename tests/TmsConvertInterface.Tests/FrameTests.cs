@@ -132,6 +132,14 @@ namespace TmsConvertInterface.Tests
                 Assert.Equal("西山公园站", t.Get<Label>("labCurrentStationName").Text);
                 Assert.Equal("博物馆站", t.Get<Label>("labNextStationName").Text);
                 Assert.Equal(new byte[] { 2, 6, 5, 6, 1 }, t.Body().Skip(3).Take(5).ToArray());
+                // downstream the first station may be the terminal
+                CheckedListBox stations = t.Get<CheckedListBox>("clbStationList");
+                stations.SelectedIndex = 1;
+                t.Click("btnSetTerminalStation");
+                stations.SelectedIndex = 0;
+                Assert.Null(t.ExpectMessage(() => t.Click("btnSetTerminalStation")));
+                Assert.Equal("东湖站", t.Get<Label>("labSetTerminalStation").Text);
+                Assert.Equal(1, new clsIniIO(FormUnderTest.IniPath).ReadInt("RunningArea", "StartingStationID", 0));
 
                 t.Get<RadioButton>("rdoUpStream").Checked = true;
                 Assert.Equal("上行方向 ↓", t.Get<Label>("labStationListRunningDirection").Text);

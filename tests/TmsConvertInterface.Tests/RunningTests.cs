@@ -146,6 +146,10 @@ namespace TmsConvertInterface.Tests
                 t.Click("btnEmergencyBroadcast");
                 Assert.Equal(new byte[] { 102, 0, 1 }, t.Body().Skip(32).Take(3).ToArray());
                 Assert.Equal("停止紧急广播", t.Get<Button>("btnEmergencyBroadcast").Text);
+                // a forecast pulse ending leaves the emergency broadcast on
+                t.Click("btnForecastingBroadcast");
+                t.Tick("tmrTriggerControl");
+                Assert.Equal(1, t.Body()[34]);
                 t.Click("btnEmergencyBroadcast");
                 Assert.Equal(0, t.Body()[34]);
                 Assert.Equal("开始紧急广播", t.Get<Button>("btnEmergencyBroadcast").Text);

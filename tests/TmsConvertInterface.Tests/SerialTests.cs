@@ -111,11 +111,13 @@ namespace TmsConvertInterface.Tests
                 badTail[66] = 0x00;
                 // a frame cut off by a new 0xFE is started again from that 0xFE
                 byte[] cut = new byte[] { 0xFE, 0x01, 0x02 };
-                pty.Type(first, badTail, cut, second);
-                int total = first.Length + badTail.Length + cut.Length + second.Length;
+                // 67 bytes without a header, ending in 0xFF, are no frame
+                byte[] headerless = DeviceFrame(0x55).Skip(1).Concat(new byte[] { 0xFF }).ToArray();
+                pty.Type(first, badTail, headerless, cut, second);
+                int total = first.Length + badTail.Length + headerless.Length + cut.Length + second.Length;
                 FormUnderTest.WaitFor(() => bytes.Count == total, "every byte read");
                 FormUnderTest.WaitFor(() => frames.Count == 2, "two frames");
-                Assert.Equal(first.Concat(badTail).Concat(cut).Concat(second), bytes);
+                Assert.Equal(first.Concat(badTail).Concat(headerless).Concat(cut).Concat(second), bytes);
                 Assert.Equal(new[] { first, second }, frames.ToArray());
 
                 Assert.True(comm.SendData(new byte[] { 0x7E, 0x01, 0x02 }));

@@ -33,6 +33,21 @@ namespace TmsConvertInterface.Tests
                 Assert.Equal("下行方向", again.Get<Label>("labRunDirection").Text);
                 Assert.Equal("起始站: 西山公园站", again.Get<Label>("labStartingStation").Text);
             }
+            // a bad target address, four carriages and no send interval still load, and the target is set on the screen
+            using (FormUnderTest odd = new FormUnderTest(ini =>
+            {
+                ini.WriteString("NetworkAddress", "TargetEquipmentIP", "none");
+                ini.WriteInt("CarriageCount", "value", 4);
+                ini.DelKey("SendInterval", "value");
+            }))
+            {
+                Assert.Equal(100, odd.Get<System.Windows.Forms.Timer>("tmrSendData").Interval);
+                Assert.True(odd.Get<GroupBox>("grpCarriage04").Enabled);
+                Assert.False(odd.Get<GroupBox>("grpCarriage05").Enabled);
+                Assert.Contains("目标IP地址格式不正确", odd.ExpectMessage(() => odd.Click("btnRun")));
+                Assert.False(odd.Get<System.Windows.Forms.Timer>("tmrSendData").Enabled);
+                Assert.Equal(92, odd.Frame().Length);
+            }
         }
 
         [Fact]
