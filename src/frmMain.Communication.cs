@@ -295,7 +295,7 @@ namespace TmsConvertInterface
             // Mode 1 is manual and mode 2 is automatic. Any other value changes no controls and
             // leaves enumRunningMode at its default.
             int iRunningMode = iniTmsParam.ReadInt("RunningMode", "mode", 1);
-            if (iRunningMode == 1)
+            if (iRunningMode == (int)RunningMode.ManualMode)
             {
                 rdoManualMode.Checked = true;
                 enumRunningMode = RunningMode.ManualMode;
@@ -312,7 +312,7 @@ namespace TmsConvertInterface
                 // The progress bar is hidden in manual mode and shown again in the automatic branch.
                 pbrRunningArea.Visible = false;
             }
-            else if (iRunningMode == 2)
+            else if (iRunningMode == (int)RunningMode.AutoRunningMode)
             {
                 rdoAutoMode.Checked = true;
                 enumRunningMode = RunningMode.AutoRunningMode;
@@ -550,7 +550,7 @@ namespace TmsConvertInterface
             GetSmokeAlarm();
 
             BuildData();
-            StandardDataDeal(bData, 0x01, 0x00);
+            StandardDataDeal(bData, COMMAND_PROCESS_LOW, COMMAND_PROCESS_HIGH);
         }
         /// <summary>
         /// 创建网络发送的信息体
@@ -676,7 +676,7 @@ namespace TmsConvertInterface
             byte[] bData_Temp = new byte[data.Length + 21];
             string[] sTargetIP = null;
             string[] sSourceIP = null;
-            bData_Temp[0] = (byte)0x7E;
+            bData_Temp[0] = HEAD;
             bData_Temp[1] = Convert.ToByte(structNetworkAddress.iTargetEquipmentTrainID & 0x00FF);
             bData_Temp[2] = Convert.ToByte(structNetworkAddress.iTargetEquipmentTrainID >> 8);
             bData_Temp[3] = Convert.ToByte(structNetworkAddress.iTargetEquipmentType);

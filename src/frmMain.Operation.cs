@@ -29,7 +29,7 @@ namespace TmsConvertInterface
                     pbrRunningArea.Value = Convert.ToInt32(lCurrentStationDistance);        //进度条反映运行距离
                     iTrainRunningStatus = 1;                                                //列车运行状态
                     iClosedDoor = 1;                                                        //关门动作状态
-                    labTrainStatus.Text = "列车状态: 运行";
+                    labTrainStatus.Text = LABEL_TRAIN_STATUS + LABEL_RUNNING;
                     pnlRunningBackground.BackColor = Color.GreenYellow;
                     btnRun.Enabled = false;
                     btnStop.Enabled = true;
@@ -69,7 +69,7 @@ namespace TmsConvertInterface
                     pbrRunningArea.Value = Convert.ToInt32(lCurrentStationDistance);         //进度条反映运行距离
                     iTrainRunningStatus = 1;                                                 //列车运行状态
                     iClosedDoor = 1;                                                         //关门动作状态
-                    labTrainStatus.Text = "列车状态: 运行";
+                    labTrainStatus.Text = LABEL_TRAIN_STATUS + LABEL_RUNNING;
                     pnlRunningBackground.BackColor = Color.GreenYellow;
                     btnRun.Enabled = false;
                     btnStop.Enabled = true;
@@ -99,12 +99,12 @@ namespace TmsConvertInterface
         private void tmrStopRunning_Tick(object sender, EventArgs e)
         {
             // Each tick of the stop timer is one step of the dwell, counted in iTrainArrivalTime.
-            // The door opens at step 3 and closes at step 15. At STOP_TIMES the train leaves,
-            // unless the next station is already the terminal.
+            // The door opens at step OPEN_DOOR_TIMES and closes at step CLOSE_DOOR_TIMES. At
+            // STOP_TIMES the train leaves, unless the next station is already the terminal.
             if (iRunDirection == 1)     //上行
             {
                 iTrainRunningStatus = 0;
-                labTrainStatus.Text = "列车状态: 停止";
+                labTrainStatus.Text = LABEL_TRAIN_STATUS + LABEL_STOP;
                 pnlRunningBackground.BackColor = Color.Orange;
 
                 if (iTrainArrivalTime == STOP_TIMES)
@@ -126,14 +126,14 @@ namespace TmsConvertInterface
                 }
                 else
                 {
-                    // These door steps assume STOP_TIMES is above 15. Otherwise the counter
-                    // reaches STOP_TIMES first and one or both door changes never happen.
-                    if (iTrainArrivalTime == 3)//大约等待3秒开门
+                    // These door steps assume STOP_TIMES is above CLOSE_DOOR_TIMES. Otherwise the
+                    // counter reaches STOP_TIMES first and one or both door changes never happen.
+                    if (iTrainArrivalTime == OPEN_DOOR_TIMES)//大约等待3秒开门
                     {
                         iOpenDoorTrigger = 1;
                     }
 
-                    if (iTrainArrivalTime == 15)
+                    if (iTrainArrivalTime == CLOSE_DOOR_TIMES)
                     {
                         iOpenDoorTrigger = 0;//大约过了12秒关门
                     }
@@ -146,7 +146,7 @@ namespace TmsConvertInterface
             else if (iRunDirection == 2)    //下行
             {
                 iTrainRunningStatus = 0;
-                labTrainStatus.Text = "列车状态: 停止";
+                labTrainStatus.Text = LABEL_TRAIN_STATUS + LABEL_STOP;
                 pnlRunningBackground.BackColor = Color.Orange;
 
                 if (iTrainArrivalTime == STOP_TIMES)
@@ -163,12 +163,12 @@ namespace TmsConvertInterface
                 }
                 else
                 {
-                    if (iTrainArrivalTime == 3)//大约等待3秒开门
+                    if (iTrainArrivalTime == OPEN_DOOR_TIMES)//大约等待3秒开门
                     {
                         iOpenDoorTrigger = 1;
                     }
 
-                    if (iTrainArrivalTime == 15)
+                    if (iTrainArrivalTime == CLOSE_DOOR_TIMES)
                     {
                         iOpenDoorTrigger = 0;//大约过了12秒关门
                     }
@@ -227,16 +227,16 @@ namespace TmsConvertInterface
             switch ((OpenDoorSide)openDoorSide)
             {
                 case OpenDoorSide.LeftSide:
-                    sOpenDoorSideWords = "下一站开门侧: 开左侧";
+                    sOpenDoorSideWords = LABEL_NEXT_STATION_OPEN_DOOR_SIDE + LABEL_OPEN_DOOR_LEFT_SIDE;
                     break;
                 case OpenDoorSide.RightSide:
-                    sOpenDoorSideWords = "下一站开门侧: 开右侧";
+                    sOpenDoorSideWords = LABEL_NEXT_STATION_OPEN_DOOR_SIDE + LABEL_OPEN_DOOR_RIGHT_SIDE;
                     break;
                 case OpenDoorSide.BothOpen:
-                    sOpenDoorSideWords = "下一站开门侧: 两侧开";
+                    sOpenDoorSideWords = LABEL_NEXT_STATION_OPEN_DOOR_SIDE + LABEL_OPEN_BOTH_DOOR;
                     break;
                 case OpenDoorSide.BothClose:
-                    sOpenDoorSideWords = "下一站开门侧: 两侧关";
+                    sOpenDoorSideWords = LABEL_NEXT_STATION_OPEN_DOOR_SIDE + LABEL_CLOSE_BOTH_DOOR;
                     break;
                 default:
                     sOpenDoorSideWords = LABEL_CLOSE_BOTH_DOOR;
@@ -959,10 +959,10 @@ namespace TmsConvertInterface
                     }
                 }
 
-                // 126 marks the start of a frame. Bytes 17 and 18 are compared with PROCESS_DATA
+                // HEAD marks the start of a frame. Bytes 17 and 18 are compared with PROCESS_DATA
                 // in reverse order, so the type field is stored low byte first.
                 if ((receiveData.Length > 18
-                    && receiveData[0] == 126   //报文起始符
+                    && receiveData[0] == HEAD   //报文起始符
                     && receiveData[17] == PROCESS_DATA[1]
                     && receiveData[18] == PROCESS_DATA[0]))
                 {
@@ -980,31 +980,31 @@ namespace TmsConvertInterface
             // Byte 11 is the device type. Unknown types are ignored and never listed.
             switch (processData[11])
             {
-                case 1:              //乘客信息系统主机
+                case PISC_TYPE: //乘客信息系统主机
                     sDeviceName = DEVICE_NAME_PISC;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 2:              //列车显示屏
+                case DCP_TYPE: //列车显示屏
                     sDeviceName = DEVICE_NAME_DCP;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 10:             //目的地信息显示器
+                case DESTINATION_LED_TYPE: //目的地信息显示器
                     sDeviceName = DEVICE_NAME_DESTINATION_LED;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 9:              //乘客向导信息显示器
+                case PASSENGER_LED_TYPE: //乘客向导信息显示器
                     sDeviceName = DEVICE_NAME_PASSENGER_LED;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 11:             //广播装置
+                case AMPLIFIER_TYPE: //广播装置
                     sDeviceName = DEVICE_NAME_AMPLIFIER;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 7:              //动态地图
+                case MAP_TYPE: //动态地图
                     sDeviceName = DEVICE_NAME_MAP;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
-                case 8:              //本地火灾警报接口单元
+                case ALERTOR_TYPE: //本地火灾警报接口单元
                     sDeviceName = DEVICE_NAME_ALERTOR;
                     AddAllDeviceOnLineList(processData, sDeviceName);
                     break;
