@@ -85,7 +85,7 @@ namespace TmsConvertInterface
         public TextBox objSendData = new TextBox();
         #endregion
 
-        readonly byte[] PROCESS_DATA = { (byte)0x00, (byte)0x01 };
+        readonly byte[] PROCESS_DATA = { 0x00, 0x01 };
 
         System.Windows.Forms.ToolTip ttTrainSpeed = new System.Windows.Forms.ToolTip();//列车运行速度ToolTip
         #region 窗口设计器代码
@@ -157,23 +157,23 @@ namespace TmsConvertInterface
                 // In the up direction the start spinner stops one short of the terminal, so start
                 // and terminal can never be equal. With IDs 1 and 20, start covers 1..19 and
                 // terminal covers 2..20.
-                nudStartStation.Minimum = (decimal)iStartingStationId;
-                nudStartStation.Maximum = (decimal)iTerminalStationId - 1;
-                nudTerminalStation.Minimum = (decimal)iStartingStationId +1;
-                nudTerminalStation.Maximum = (decimal)iTerminalStationId;
+                nudStartStation.Minimum = iStartingStationId;
+                nudStartStation.Maximum = iTerminalStationId - 1;
+                nudTerminalStation.Minimum = iStartingStationId + 1;
+                nudTerminalStation.Maximum = iTerminalStationId;
                 // Value is set after Minimum and Maximum. A NumericUpDown throws if Value is
                 // outside its range at the moment it is set.
-                nudStartStation.Value = (decimal)iStartingStationId;
-                nudTerminalStation.Value = (decimal)iTerminalStationId;
+                nudStartStation.Value = iStartingStationId;
+                nudTerminalStation.Value = iTerminalStationId;
 
                 iCurrentStationId = iStartingStationId;
                 // The next station is one step in the direction of travel. It must stay inside the
                 // spinner range set just above, or setting the Value throws.
                 iNextStationId = iStartingStationId + 1;
-                nudCurrentStation.Minimum = (decimal)iStartingStationId;
-                nudCurrentStation.Maximum = (decimal)iTerminalStationId;
-                nudNextStation.Minimum = (decimal)iStartingStationId;
-                nudNextStation.Maximum = (decimal)iTerminalStationId;
+                nudCurrentStation.Minimum = iStartingStationId;
+                nudCurrentStation.Maximum = iTerminalStationId;
+                nudNextStation.Minimum = iStartingStationId;
+                nudNextStation.Maximum = iTerminalStationId;
                 nudCurrentStation.Value = iCurrentStationId;
                 nudNextStation.Value = iNextStationId;
             }
@@ -196,19 +196,19 @@ namespace TmsConvertInterface
                 // terminal, and the terminal may not reach the start. The current and next
                 // spinners cover the whole range. With ini IDs 1 and 20, start is 20 and terminal
                 // is 1, the start spinner covers 2..20 and the terminal spinner covers 1..19.
-                nudStartStation.Minimum = (decimal)iTerminalStationId + 1;
-                nudStartStation.Maximum = (decimal)iStartingStationId;
-                nudTerminalStation.Minimum = (decimal)iTerminalStationId;
-                nudTerminalStation.Maximum = (decimal)iStartingStationId - 1;
-                nudStartStation.Value = (decimal)iStartingStationId;
-                nudTerminalStation.Value = (decimal)iTerminalStationId;
+                nudStartStation.Minimum = iTerminalStationId + 1;
+                nudStartStation.Maximum = iStartingStationId;
+                nudTerminalStation.Minimum = iTerminalStationId;
+                nudTerminalStation.Maximum = iStartingStationId - 1;
+                nudStartStation.Value = iStartingStationId;
+                nudTerminalStation.Value = iTerminalStationId;
 
                 iCurrentStationId = iStartingStationId;
-                iNextStationId = iStartingStationId - 1; ;
-                nudCurrentStation.Minimum = (decimal)iTerminalStationId;
-                nudCurrentStation.Maximum = (decimal)iStartingStationId;
-                nudNextStation.Minimum = (decimal)iTerminalStationId;
-                nudNextStation.Maximum = (decimal)iStartingStationId;
+                iNextStationId = iStartingStationId - 1;
+                nudCurrentStation.Minimum = iTerminalStationId;
+                nudCurrentStation.Maximum = iStartingStationId;
+                nudNextStation.Minimum = iTerminalStationId;
+                nudNextStation.Maximum = iStartingStationId;
                 nudCurrentStation.Value = iCurrentStationId;
                 nudNextStation.Value = iNextStationId;
             }
@@ -446,15 +446,11 @@ namespace TmsConvertInterface
             structNetworkAddress.sSourceEquipmentIP = iniTmsParam.ReadString("NetworkAddress", "SourceEquipmentIP", string.Empty);
             structNetworkAddress.iSourcePort = iniTmsParam.ReadInt("NetworkAddress", "SourcePort", 0);
 
-            // TryParse already fills ipaTargetEquipmentIP, so the Parse call below gives the same
-            // value.
             if (System.Net.IPAddress.TryParse(structNetworkAddress.sTargetEquipmentIP, out ipaTargetEquipmentIP))
             {
                 targetIpLegal = true;
-                ipaTargetEquipmentIP = System.Net.IPAddress.Parse(structNetworkAddress.sTargetEquipmentIP);
                 string sTargetIPTemp = string.Empty;
                 string[] sTargetIPAddress = structNetworkAddress.sTargetEquipmentIP.Split('.');
-                sTargetIPTemp = "";
                 for (int i = 0; i < sTargetIPAddress.Length; i++)
                 {
 
@@ -483,7 +479,7 @@ namespace TmsConvertInterface
                     }
                 }
                 mtbTargetIpAddress.Text = sTargetIPTemp;
-                mtbTargetPort.Text = Convert.ToInt32(structNetworkAddress.iTargetPort).ToString();
+                mtbTargetPort.Text = structNetworkAddress.iTargetPort.ToString();
             }
             else
             {
@@ -493,7 +489,6 @@ namespace TmsConvertInterface
             if (System.Net.IPAddress.TryParse(structNetworkAddress.sSourceEquipmentIP, out ipaSourceEquipmentIP))
             {
                 sourceIpLegal = true;
-                ipaSourceEquipmentIP = System.Net.IPAddress.Parse(structNetworkAddress.sSourceEquipmentIP);
             }
             else
             {
@@ -682,19 +677,19 @@ namespace TmsConvertInterface
             bData_Temp[3] = Convert.ToByte(structNetworkAddress.iTargetEquipmentType);
             bData_Temp[4] = Convert.ToByte(structNetworkAddress.iTargetEquipmentID);
             sTargetIP = structNetworkAddress.sTargetEquipmentIP.Split('.');
-            bData_Temp[5] = Convert.ToByte(Convert.ToInt16(sTargetIP[3]));
-            bData_Temp[6] = Convert.ToByte(Convert.ToInt16(sTargetIP[2]));
-            bData_Temp[7] = Convert.ToByte(Convert.ToInt16(sTargetIP[1]));
-            bData_Temp[8] = Convert.ToByte(Convert.ToInt16(sTargetIP[0]));
+            bData_Temp[5] = Convert.ToByte(sTargetIP[3]);
+            bData_Temp[6] = Convert.ToByte(sTargetIP[2]);
+            bData_Temp[7] = Convert.ToByte(sTargetIP[1]);
+            bData_Temp[8] = Convert.ToByte(sTargetIP[0]);
             bData_Temp[9] = Convert.ToByte(structNetworkAddress.iSourceEquipmentTrainID & 0x00FF);
             bData_Temp[10] = Convert.ToByte(structNetworkAddress.iSourceEquipmentTrainID >> 8);
             bData_Temp[11] = Convert.ToByte(structNetworkAddress.iSourceEquipmentType);
             bData_Temp[12] = Convert.ToByte(structNetworkAddress.iSourceEquipmentID);
             sSourceIP = structNetworkAddress.sSourceEquipmentIP.Split('.');
-            bData_Temp[13] = Convert.ToByte(Convert.ToInt16(sSourceIP[3]));
-            bData_Temp[14] = Convert.ToByte(Convert.ToInt16(sSourceIP[2]));
-            bData_Temp[15] = Convert.ToByte(Convert.ToInt16(sSourceIP[1]));
-            bData_Temp[16] = Convert.ToByte(Convert.ToInt16(sSourceIP[0]));
+            bData_Temp[13] = Convert.ToByte(sSourceIP[3]);
+            bData_Temp[14] = Convert.ToByte(sSourceIP[2]);
+            bData_Temp[15] = Convert.ToByte(sSourceIP[1]);
+            bData_Temp[16] = Convert.ToByte(sSourceIP[0]);
             bData_Temp[17] = command_Low;
             bData_Temp[18] = command_High;
             // The length is little-endian. For 71 the bytes are 0x47 then 0x00.

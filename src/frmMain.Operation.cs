@@ -475,12 +475,12 @@ namespace TmsConvertInterface
         {
             // These fields are refreshed every tick so that any code reading them gets the current
             // clock.
-            iYear = Convert.ToInt32(DateTime.Now.Year);     //2015
-            iMonth = Convert.ToInt32(DateTime.Now.Month);   //9
-            iDay = Convert.ToInt32(DateTime.Now.Day);       //15
-            iHour = Convert.ToInt32(DateTime.Now.Hour);     //16
-            iMin = Convert.ToInt32(DateTime.Now.Minute);    //33
-            iSec = Convert.ToInt32(DateTime.Now.Second);    //35
+            iYear = DateTime.Now.Year;       //2015
+            iMonth = DateTime.Now.Month;     //9
+            iDay = DateTime.Now.Day;         //15
+            iHour = DateTime.Now.Hour;       //16
+            iMin = DateTime.Now.Minute;      //33
+            iSec = DateTime.Now.Second;      //35
             // {0:d} and {0:T} follow the current culture, so the shown format depends on the
             // machine's regional settings.
             labSystemDatetime.Text = string.Format("{0:d}", DateTime.Now) + " " + string.Format("{0:T}", DateTime.Now); //2015/7/6 17:35:26        
@@ -950,7 +950,7 @@ namespace TmsConvertInterface
             {
                 // Only frames whose byte 11 equals 1 are logged. New lines go on top, so the
                 // newest data is shown first.
-                if (receiveData.Length > 11 && Convert.ToInt16(receiveData[11]) == 1)
+                if (receiveData.Length > 11 && receiveData[11] == 1)
                 {
                     sReceiveDataLog = DateTime.Now.ToString("HH:mm:ss") + " [" + networkInfor + "]" + dataConvert.byteToHexStr(receiveData);
                     if (iShowReceiveDataCheck)
@@ -976,37 +976,29 @@ namespace TmsConvertInterface
         /// </summary>
         private void ScanOnLineEquipment(byte[] processData)
         {
-            string sDeviceName = string.Empty;
             // Byte 11 is the device type. Unknown types are ignored and never listed.
             switch (processData[11])
             {
                 case PISC_TYPE: //乘客信息系统主机
-                    sDeviceName = DEVICE_NAME_PISC;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_PISC);
                     break;
                 case DCP_TYPE: //列车显示屏
-                    sDeviceName = DEVICE_NAME_DCP;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_DCP);
                     break;
                 case DESTINATION_LED_TYPE: //目的地信息显示器
-                    sDeviceName = DEVICE_NAME_DESTINATION_LED;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_DESTINATION_LED);
                     break;
                 case PASSENGER_LED_TYPE: //乘客向导信息显示器
-                    sDeviceName = DEVICE_NAME_PASSENGER_LED;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_PASSENGER_LED);
                     break;
                 case AMPLIFIER_TYPE: //广播装置
-                    sDeviceName = DEVICE_NAME_AMPLIFIER;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_AMPLIFIER);
                     break;
                 case MAP_TYPE: //动态地图
-                    sDeviceName = DEVICE_NAME_MAP;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_MAP);
                     break;
                 case ALERTOR_TYPE: //本地火灾警报接口单元
-                    sDeviceName = DEVICE_NAME_ALERTOR;
-                    AddAllDeviceOnLineList(processData, sDeviceName);
+                    AddAllDeviceOnLineList(processData, DEVICE_NAME_ALERTOR);
                     break;
                 default:
                     break;
@@ -1019,20 +1011,18 @@ namespace TmsConvertInterface
         private void AddAllDeviceOnLineList(byte[] processData, string deviceName)
         {
             bool sameDeviceSign = false;
-            string sDeviceName = string.Empty;
             int iDeviceId = 0;
             string sDeviceIpAddress = string.Empty;
             int iDeviceTrainNumber = 0;
 
-            sDeviceName = deviceName;   
-            iDeviceId = Convert.ToInt16(processData[12]);
+            iDeviceId = processData[12];
             // A device counts as already listed when both its name and its id (byte 12) match an
             // existing row. A duplicate only stops the add and leaves the existing row unchanged.
             if (dgvEquipmentInspection.RowCount > 0)
             {
                 for (int i = 0; i < dgvEquipmentInspection.RowCount; i++)
                 {
-                    if (dgvEquipmentInspection.Rows[i].Cells[0].Value.ToString() == sDeviceName 
+                    if (dgvEquipmentInspection.Rows[i].Cells[0].Value.ToString() == deviceName 
                         & Convert.ToInt16(dgvEquipmentInspection.Rows[i].Cells[1].Value) == iDeviceId)
                     {
                         sameDeviceSign = true;
@@ -1045,20 +1035,20 @@ namespace TmsConvertInterface
                 DataGridViewRow dgvrDevicePerformance = new DataGridViewRow();
                 // The address bytes are stored in reverse order. For example, bytes 13 to 16 = 5,
                 // 1, 168, 192 are shown as 192.168.1.5.
-                sDeviceIpAddress = (Convert.ToInt16(processData[16]).ToString() + "."
-                                    + Convert.ToInt16(processData[15]).ToString() + "."
-                                    + Convert.ToInt16(processData[14]).ToString() + "."
-                                    + Convert.ToInt16(processData[13]).ToString());
+                sDeviceIpAddress = (processData[16].ToString() + "."
+                                    + processData[15].ToString() + "."
+                                    + processData[14].ToString() + "."
+                                    + processData[13].ToString());
                 // The train number is two bytes, low byte first. For example, byte 9 = 0x34 and
                 // byte 10 = 0x12 give 0x1234 = 4660.
-                iDeviceTrainNumber = (Convert.ToInt32(processData[10] << 8)
-                                    | Convert.ToInt32(processData[9]));
+                iDeviceTrainNumber = ((processData[10] << 8)
+                                    | processData[9]);
                 // The grid is only changed on the UI thread, through Invoke, so this method can be
                 // called from the receiving side.
                 Invoke(new MethodInvoker(() =>
                 {
                     dgvEquipmentInspection.Rows.Add(dgvrDevicePerformance);
-                    dgvEquipmentInspection.Rows[dgvEquipmentInspection.RowCount - 1].Cells[0].Value = sDeviceName;
+                    dgvEquipmentInspection.Rows[dgvEquipmentInspection.RowCount - 1].Cells[0].Value = deviceName;
                     dgvEquipmentInspection.Rows[dgvEquipmentInspection.RowCount - 1].Cells[1].Value = iDeviceId.ToString();
                     dgvEquipmentInspection.Rows[dgvEquipmentInspection.RowCount - 1].Cells[2].Value = iDeviceTrainNumber.ToString();
                     dgvEquipmentInspection.Rows[dgvEquipmentInspection.RowCount - 1].Cells[3].Value = sDeviceIpAddress;

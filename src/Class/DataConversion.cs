@@ -135,8 +135,6 @@ namespace TmsConvertInterface.Class
         /// <returns>byte数据</returns>   
         public byte Littlebag(int iBit7, int iBit6, int iBit5, int iBit4, int iBit3, int iBit2, int iBit1, int iBit0)
         {
-            byte sData = 0;
-
             // Only bit 0 is masked, so the other arguments are expected to be 0 or 1. A larger
             // value can push the total past 255, and Convert.ToByte then throws OverflowException.
             iBit0 = iBit0 & 1;
@@ -150,8 +148,7 @@ namespace TmsConvertInterface.Class
             iBit6 = (iBit6 << 6) | iBit5;
             iBit7 = (iBit7 << 7) | iBit6;
 
-            sData = Convert.ToByte(iBit7);
-            return sData;
+            return Convert.ToByte(iBit7);
         }
 
         /// <summary>
@@ -185,17 +182,15 @@ namespace TmsConvertInterface.Class
         /// <returns>low byte check sum</returns>
         public byte AddCount_LowByte(byte[] bData, int iStartBit, int iEndBit)
         {
-            byte bCount = 0;
             long iCount = 0;
             // The range is inclusive at both ends, and the sum is held in a long so it cannot
             // overflow before masking.
             for (int i = iStartBit; i <= iEndBit; i++)
             {
-                iCount += Convert.ToInt16(bData[i]);
+                iCount += bData[i];
             }
             // Only the low 8 bits are kept. Example: 0xF0 + 0x20 = 0x110 gives 0x10.
-            bCount = Convert.ToByte(iCount & 0xff);
-            return bCount;
+            return Convert.ToByte(iCount & 0xff);
         }
 
         /// <summary>
@@ -215,7 +210,7 @@ namespace TmsConvertInterface.Class
                 switch (i)
                 {
                     case 0:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x01)) == 1)
+                        if ((bData & 0x01) == 1)
                         {
                             bItem[0] = 1;
                         }
@@ -225,7 +220,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 1:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x02)) == 2)
+                        if ((bData & 0x02) == 2)
                         {
                             bItem[1] = 2;
                         }
@@ -235,7 +230,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 2:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x04)) == 4)
+                        if ((bData & 0x04) == 4)
                         {
                             bItem[2] = 4;
                         }
@@ -245,7 +240,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 3:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x08)) == 8)
+                        if ((bData & 0x08) == 8)
                         {
                             bItem[3] = 8;
                         }
@@ -255,7 +250,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 4:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x10)) == 16)
+                        if ((bData & 0x10) == 16)
                         {
                             bItem[4] = 16;
                         }
@@ -265,7 +260,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 5:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x20)) == 32)
+                        if ((bData & 0x20) == 32)
                         {
                             bItem[5] = 32;
                         }
@@ -275,7 +270,7 @@ namespace TmsConvertInterface.Class
                         }
                         break;
                     case 6:
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x40)) == 64)
+                        if ((bData & 0x40) == 64)
                         {
                             bItem[6] = 64;
                         }
@@ -286,7 +281,7 @@ namespace TmsConvertInterface.Class
                         break;
                     case 7:
 
-                        if ((Convert.ToByte(Convert.ToInt32(bData) & 0x80)) == 128)
+                        if ((bData & 0x80) == 128)
                         {
                             bItem[7] = 128;
                         }
@@ -301,7 +296,7 @@ namespace TmsConvertInterface.Class
             // IndexOutOfRangeException.
             for (int i = iStartbit; i <= iEndbit; i++)
             {
-                bResult = Convert.ToByte(Convert.ToInt32(bResult) | Convert.ToInt32(bItem[i]));
+                bResult = Convert.ToByte(bResult | bItem[i]);
             }
             return bResult;
         }
@@ -313,11 +308,9 @@ namespace TmsConvertInterface.Class
         /// <returns>开门方向编码</returns>  
         public int OpenDoorSideID(string openDoorSideDescribe)
         {
-            int openDoorSideID = 0;
             // Looks up the description as a key under section OpenDoorSideCode in set.ini beside
             // the executable. A missing key yields 0.
-            openDoorSideID = iniIO.ReadInt("OpenDoorSideCode", openDoorSideDescribe, 0);
-            return openDoorSideID;
+            return iniIO.ReadInt("OpenDoorSideCode", openDoorSideDescribe, 0);
         }
 
         /// <summary>
@@ -328,8 +321,7 @@ namespace TmsConvertInterface.Class
         public string OpenDoorSideDescribe(int openDoorSide)
         {
             string openDoorSideDescribe = string.Empty;
-            int iOpenDoorSide = openDoorSide;
-            switch (iOpenDoorSide)
+            switch (openDoorSide)
             {
                 case 0:
                     openDoorSideDescribe = LBL_OPENDOOR_SIDE_CLOSE;
@@ -429,7 +421,7 @@ namespace TmsConvertInterface.Class
                 str += string.Format("{0:X2}", bytes[i]);
                 if (fenge && (i != bytes.Length - 1))
                 {
-                    str += string.Format("{0}", ","); ;
+                    str += ",";
                 }
             }
             return str.ToLower();
@@ -493,7 +485,7 @@ namespace TmsConvertInterface.Class
             // Valid only for 0..99. Example: 45 becomes 4*16+5 = 69 (0x45).
             int iBCD = 0;
             //高字节
-            iBCD = Convert.ToInt32(inputNumber / 10);
+            iBCD = inputNumber / 10;
             iBCD *= 16;
             //低字节
             iBCD += (inputNumber % 10);
@@ -512,8 +504,8 @@ namespace TmsConvertInterface.Class
             int iBit = 0;
 
             // Example: 0x45 (69) becomes 4*10+5 = 45. Nibbles above 9 are not rejected.
-            iBCD = Convert.ToInt32(inputBCD);
-            iBit = Convert.ToInt32(iBCD / 16);
+            iBCD = inputBCD;
+            iBit = iBCD / 16;
             iBit *= 10;
             iBit += (iBCD % 16);
             return iBit;

@@ -10,7 +10,7 @@ namespace TmsConvertInterface.Class
         /// <summary>
         /// 配置文件
         /// </summary>
-        private static clsIniIO iniFile = new clsIniIO(System.IO.Directory.GetCurrentDirectory().ToString() + "\\set.ini");
+        private static clsIniIO iniFile = new clsIniIO(System.IO.Directory.GetCurrentDirectory() + "\\set.ini");
         /// <summary>
         /// 定义一个委托
         /// </summary>
@@ -29,12 +29,8 @@ namespace TmsConvertInterface.Class
 
         public UDPReceiveData()
         {
-            String sTemp = "";
-            int i = 0;
-            sTemp = iniFile.ReadString("NetworkAddress", "SourceEquipmentIP", sTemp).Trim();
-            ip = IPAddress.Parse(sTemp);//设备地址
-            i = iniFile.ReadInt("NetworkAddress", "TargetPort", i);
-            int Port = i;//显控机的端口号
+            ip = IPAddress.Parse(iniFile.ReadString("NetworkAddress", "SourceEquipmentIP", "").Trim());//设备地址
+            int Port = iniFile.ReadInt("NetworkAddress", "TargetPort", 0);//显控机的端口号
             // Binds the local port read from TargetPort. If the key is missing, it falls back to
             // 0, and the system picks a free port.
             udp = new UdpClient(Port);//接收设备状态信息的绑定

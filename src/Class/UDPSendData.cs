@@ -12,7 +12,7 @@ namespace TmsConvertInterface.Class
     /// </summary>
     public  class UDPSendData
     {
-        static clsIniIO iniFile = new clsIniIO(System.IO.Directory.GetCurrentDirectory().ToString() + "\\set.ini");
+        static clsIniIO iniFile = new clsIniIO(System.IO.Directory.GetCurrentDirectory() + "\\set.ini");
         #region 设备状态
 
         public delegate void EquipmentStatus(byte[] data, string sTemp);
