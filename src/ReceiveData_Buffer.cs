@@ -72,15 +72,15 @@ namespace TmsConvertInterface
         /// <summary>
         /// 数据处理
         /// </summary>
-        /// <param name="str_input">接收到的字节</param>
-        private void Set_SendData(byte str_input)
+        /// <param name="bInput">接收到的字节</param>
+        private void Set_SendData(byte bInput)
         {
             // Any 0xFE restarts the frame, even in the middle of one. A 0xFE can therefore never
             // appear inside a frame body.
-            if (str_input == 0xFE) //接受到数据头
+            if (bInput == 0xFE) //接受到数据头
             {
                 DataArrayList.Clear();
-                DataArrayList.Add(str_input);
+                DataArrayList.Add(bInput);
                 iLength = 1;
                 return;
             }
@@ -90,11 +90,11 @@ namespace TmsConvertInterface
             {
                 return;
             }
-            DataArrayList.Add(str_input);
+            DataArrayList.Add(bInput);
             iLength++;
             if (iLength == 67)
             {
-                if (str_input == 0xFF)   //判断是否接受到数据尾
+                if (bInput == 0xFF)   //判断是否接受到数据尾
                 {
                     // A fresh array is created for each frame, so a handler can keep the
                     // reference.

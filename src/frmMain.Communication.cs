@@ -71,7 +71,7 @@ namespace TmsConvertInterface
         string sReceiveDataLog = string.Empty;
         string sSendDataLog = string.Empty;
 
-        bool iShowReceiveDataCheck = true; //是否显示接收数据
+        bool bShowReceiveDataCheck = true; //是否显示接收数据
 
         
         #endregion
@@ -425,7 +425,7 @@ namespace TmsConvertInterface
         /// </summary>
         private void DealCommReceiveData(byte[] receiveData)
         {
-            if (iShowReceiveDataCheck)
+            if (bShowReceiveDataCheck)
             {
                 ShowReceiveDataLog(DateTime.Now.ToString("HH:mm:ss") + " [" + sComport + "]" + dataConvert.byteToHexStr(receiveData));
             }

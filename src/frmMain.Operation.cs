@@ -953,7 +953,7 @@ namespace TmsConvertInterface
                 if (receiveData.Length > 11 && receiveData[11] == 1)
                 {
                     sReceiveDataLog = DateTime.Now.ToString("HH:mm:ss") + " [" + networkInfor + "]" + dataConvert.byteToHexStr(receiveData);
-                    if (iShowReceiveDataCheck)
+                    if (bShowReceiveDataCheck)
                     {
                         ShowReceiveDataLog(sReceiveDataLog);
                     }
@@ -1132,8 +1132,8 @@ namespace TmsConvertInterface
         /// </summary>
         private void btnStopShowReceiveData_Click(object sender, EventArgs e)
         {
-            iShowReceiveDataCheck = !iShowReceiveDataCheck;
-            if (iShowReceiveDataCheck)
+            bShowReceiveDataCheck = !bShowReceiveDataCheck;
+            if (bShowReceiveDataCheck)
             {
                 btnStopShowReceiveData.Text = "停止显示";
             }

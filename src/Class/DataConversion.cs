@@ -158,19 +158,19 @@ namespace TmsConvertInterface.Class
         /// <returns>字符与标志符两者的差,X表示一个未知数</returns> 
         public int AddCount(byte bData)
         {
-            byte iCount = 0;
+            byte bCount = 0;
             // 0x55 is 85 and 341 is 0x155. Example: 0x60 gives 341-96=245, and 0x10 gives
             // 85-16=69. Any byte input stays within 0..255.
             if (bData > 0x55)
             {
-                iCount = Convert.ToByte(341 - bData);
+                bCount = Convert.ToByte(341 - bData);
             }
             else
             {
-                iCount = Convert.ToByte(85 - bData);
+                bCount = Convert.ToByte(85 - bData);
             }
 
-            return iCount;
+            return bCount;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace TmsConvertInterface.Class
         /// <summary>
         /// 定义一个委托
         /// </summary>
-        public delegate void EquipmentStatus(byte[] data, string sTemp);
+        public delegate void EquipmentStatus(byte[] data, string networkInfor);
 
         private IPAddress ip;
         private UdpClient udp;
@@ -42,14 +42,14 @@ namespace TmsConvertInterface.Class
             SyncReceiveThread.Start();
         }
 
-        public void SendData(byte[] bTemp)
+        public void SendData(byte[] bData)
         {
             try
             {
                 // ipend is set only by Receive, so data goes to the sender of the most recent
                 // datagram. Before any datagram arrives the send fails, and the exception is
                 // swallowed.
-                udp.Send(bTemp, bTemp.Length, ipend);
+                udp.Send(bData, bData.Length, ipend);
             }
             catch
             {
@@ -67,12 +67,12 @@ namespace TmsConvertInterface.Class
                     try
                     {
                         byte[] receiveMessages = udp.Receive(ref ipend);//接收远程主机发送来的数据
-                        string sTemp = ipend.ToString();//语句调试用-返回端点
+                        string sNetworkInfor = ipend.ToString();//语句调试用-返回端点
 
                         if (null != EventEquipmentStatus)
                         {
                             // Subscribers run on this receive thread, not the UI thread.
-                            EventEquipmentStatus(receiveMessages, sTemp);//触发委托
+                            EventEquipmentStatus(receiveMessages, sNetworkInfor);//触发委托
                         }
                         continue;
                     }

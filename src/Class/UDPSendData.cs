@@ -15,7 +15,7 @@ namespace TmsConvertInterface.Class
         static clsIniIO iniFile = new clsIniIO(System.IO.Directory.GetCurrentDirectory() + "\\set.ini");
         #region 设备状态
 
-        public delegate void EquipmentStatus(byte[] data, string sTemp);
+        public delegate void EquipmentStatus(byte[] data, string networkInfor);
 
         /// <summary>
         /// 设备状态数据接收事件
@@ -60,11 +60,11 @@ namespace TmsConvertInterface.Class
         {
             udp = new UdpClient();
         }
-        public void SendData(byte[] bTemp, IPEndPoint ipend)
+        public void SendData(byte[] bData, IPEndPoint ipend)
         {
             try
             {
-                udp.Send(bTemp, bTemp.Length, ipend);
+                udp.Send(bData, bData.Length, ipend);
             }
             catch (Exception err)
             {

@@ -29,14 +29,14 @@ namespace ClassComm
         /// 打开串口
         /// </summary>
         /// <param name="sPortName">端口名</param>
-        /// <param name="p">波特率</param>
-        /// <param name="w">数据位</param>
+        /// <param name="sBaudRate">波特率</param>
+        /// <param name="sDataBits">数据位</param>
         /// <returns>0:打开成功 1:打开失败</returns>
-        public int Initialize(string sPortName, string p, string w)
+        public int Initialize(string sPortName, string sBaudRate, string sDataBits)
         {
             try
             {
-                spComm = new SerialPort(sPortName, Convert.ToInt32(p), Parity.None, Convert.ToInt32(w), StopBits.One);
+                spComm = new SerialPort(sPortName, Convert.ToInt32(sBaudRate), Parity.None, Convert.ToInt32(sDataBits), StopBits.One);
                 spComm.Open();
             }
             catch

@@ -7,7 +7,7 @@ namespace ClassComm
         /// </summary>
         event ClassComm.Com_Receive ReceiveEvent;
 
-        int Initialize(string sPortName, string p, string w);
+        int Initialize(string sPortName, string sBaudRate, string sDataBits);
 
         bool SendData(byte[] bParam);
 
